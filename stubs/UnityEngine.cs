@@ -14,7 +14,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None, BackQuote, Insert, Home, End, Escape, Return, Space,
+        None, BackQuote, Insert, Home, End,
         F1, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
     }
 
