@@ -34,20 +34,24 @@ for (string? line; (line = input.ReadLine()) != null;)
 
 string? Run(string[] f)
 {
+    int slot;
     switch (f[0])
     {
         case "AddHard":
-            GameForm.AddHard(int.Parse(f[1]), f[2]);
-            return Entry("HardName", GameForm.HardName, int.Parse(f[1]));
+            slot = int.Parse(f[1]);
+            GameForm.AddHard(slot, f[2]);
+            return Entry("HardName", GameForm.HardName, slot);
         case "AddMaker":
-            GameForm.AddMaker(int.Parse(f[1]), f[2]);
-            return Entry("MakerName_", GameForm.MakerName_, int.Parse(f[1]));
+            slot = int.Parse(f[1]);
+            GameForm.AddMaker(slot, f[2]);
+            return Entry("MakerName_", GameForm.MakerName_, slot);
         case "AddSyain":
-            GameForm.AddSyain(int.Parse(f[1]), int.Parse(f[2]), f[3], f[4]);
-            return Entry("SyainName", GameForm.SyainName, int.Parse(f[1])) + ", " + Entry("SyainMiniName", GameForm.SyainMiniName, int.Parse(f[1]));
+            slot = int.Parse(f[1]);
+            GameForm.AddSyain(slot, int.Parse(f[2]), f[3], f[4]);
+            return Entry("SyainName", GameForm.SyainName, slot) + ", " + Entry("SyainMiniName", GameForm.SyainMiniName, slot);
         case "AddTaisyoCorp":
             GameForm.AddTaisyoCorp(f[1], f[2]);
-            var slot = Last(GameForm.TaisyoCorpName);
+            slot = Last(GameForm.TaisyoCorpName);
             return Entry("TaisyoCorpName", GameForm.TaisyoCorpName, slot) + ", " + Entry("TaisyoCorpMaker", GameForm.TaisyoCorpMaker, slot);
         case "AddCPU":
             GameForm.AddCPU(f[1]);

@@ -1,8 +1,8 @@
 // Stand-in for Unity's IMGUI (GUI, GUILayout, styles and skin): it draws nothing, but writes the
 // area, labels, [buttons] and <text fields> into Engine.Drawn, a line a horizontal group, and
 // answers the click or typing that the host gave for this pass (see Engine in UnityEngine.cs).
+using System;
 using System.Collections.Generic;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -57,16 +57,17 @@ namespace UnityEngine
         public static GUILayoutOption Height(float height) => new();
         public static GUILayoutOption ExpandWidth(bool expand) => new();
 
+        private static List<string> _row;
+
         /// <summary>Drawn as "area x,y wxh", with the GUI scale behind it when it is not 1.</summary>
         public static void BeginArea(Rect screenRect)
         {
             var scale = GUI.matrix.scale.x;
-            Draw(string.Format(CultureInfo.InvariantCulture, "area {0},{1} {2}x{3}{4}", screenRect.x, screenRect.y,
-                screenRect.width, screenRect.height, scale == 1f ? "" : string.Format(CultureInfo.InvariantCulture, " scale {0:0.00}", scale)));
+            Draw(FormattableString.Invariant($"area {screenRect.x},{screenRect.y} {screenRect.width}x{screenRect.height}")
+                 + (scale == 1f ? "" : FormattableString.Invariant($" scale {scale:0.00}")));
         }
 
         public static void EndArea() { }
-        private static List<string> _row;
 
         public static void BeginHorizontal(params GUILayoutOption[] options) => _row = new List<string>();
         public static void BeginHorizontal(GUIStyle style, params GUILayoutOption[] options) => _row = new List<string>();
@@ -76,6 +77,7 @@ namespace UnityEngine
             if (_row.Count > 0) Engine.Drawn.Add(string.Join("  ", _row));
             _row = null;
         }
+
         public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) => scrollPosition;
         public static void EndScrollView() { }
         public static void Space(float pixels) { }

@@ -154,7 +154,7 @@ namespace UnityEngine
     {
         public static readonly List<MonoBehaviour> Components = new();
 
-        /// <summary>What the last OnGUI pass drew, in draw order, a line a control.</summary>
+        /// <summary>What the last OnGUI pass drew, in draw order: a line a horizontal group, else a line a control.</summary>
         public static readonly List<string> Drawn = new();
 
         internal static Pass Current;
