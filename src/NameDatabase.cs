@@ -170,7 +170,8 @@ namespace GDSRealWorldOverhaul
                     foreach (var row in NameData.Staff)
                     {
                         var r = Fit(Ov(CatStaff, row.Jp, row.Real));
-                        var rm = Fit(Ov(CatStaffMini, row.JpMini, row.RealMini));
+                        // Short names are keyed by the full name: rows 30 and 31 share the short name 木下.
+                        var rm = Fit(Ov(CatStaffMini, row.Jp, row.RealMini));
                         StaffById[row.Id] = (r, rm);
                         MapString(row.Jp, r, true, true);
                         MapString(row.En, r, true, true);
@@ -297,9 +298,9 @@ namespace GDSRealWorldOverhaul
 
         /// <summary>
         /// A missing file is seeded from the built-in names and written out at once, so users
-        /// always get an editable file.
+        /// always get an editable file. Returns false when the file could not be read.
         /// </summary>
-        public static void LoadOverrides()
+        public static bool LoadOverrides()
         {
             try
             {
@@ -307,7 +308,7 @@ namespace GDSRealWorldOverhaul
                 {
                     SeedDefaultOverrides();
                     SaveOverrides();
-                    return;
+                    return true;
                 }
                 using var doc = JsonDocument.Parse(System.IO.File.ReadAllText(OverridesPath, Encoding.UTF8));
                 // Replaces the whole override set; categories that are not objects and values that
@@ -325,15 +326,20 @@ namespace GDSRealWorldOverhaul
                     Overrides[cat.Name] = d;
                 }
                 Plugin.Logger.LogInfo("Loaded name overrides from " + OverridesPath);
+                return true;
             }
             catch (Exception ex)
             {
                 Plugin.Logger.LogWarning("Could not load overrides (" + ex.Message + ") - using built-in defaults.");
                 SeedDefaultOverrides();
+                return false;
             }
         }
 
-        public static void SaveOverrides()
+        /// <summary>
+        /// Returns false when the file could not be written.
+        /// </summary>
+        public static bool SaveOverrides()
         {
             try
             {
@@ -358,10 +364,12 @@ namespace GDSRealWorldOverhaul
                 // half-written file.
                 System.IO.File.WriteAllBytes(OverridesPath, ms.ToArray());
                 Plugin.Logger.LogInfo("Saved name overrides to " + OverridesPath);
+                return true;
             }
             catch (Exception ex)
             {
                 Plugin.Logger.LogError("Could not save overrides: " + ex.Message);
+                return false;
             }
         }
 
@@ -375,7 +383,7 @@ namespace GDSRealWorldOverhaul
             foreach (var r in NameData.Staff)
             {
                 SetOverride(CatStaff, r.Jp, r.Real);
-                if (!string.IsNullOrEmpty(r.JpMini)) SetOverride(CatStaffMini, r.JpMini, r.RealMini);
+                if (!string.IsNullOrEmpty(r.JpMini)) SetOverride(CatStaffMini, r.Jp, r.RealMini);
             }
             foreach (var r in NameData.Outsourcing) SetOverride(CatOutsourcing, r.Jp, r.Real);
             foreach (var r in NameData.AwardCompanies) SetOverride(CatAwardCompanies, r.Jp, r.Real);

@@ -183,19 +183,19 @@ public class OverhaulGUI : MonoBehaviour
         }
         if (GUILayout.Button("Save Overrides", _stBtn, None))
         {
-            NameDatabase.SaveOverrides();
+            bool saved = NameDatabase.SaveOverrides();
             // Saving writes both the overrides file and the config entries edited in the window.
             Plugin.SaveConfigFile();
-            _status = "Saved to RealNameOverrides.json + config file.";
+            _status = saved ? "Saved to RealNameOverrides.json + config file." : "Could not save the overrides file - see the BepInEx log.";
         }
         if (GUILayout.Button("Reload File", _stBtn, None))
         {
             // Reload discards unsaved edits in favour of the file, then rebuilds and reapplies
             // like Apply.
-            NameDatabase.LoadOverrides();
+            bool loaded = NameDatabase.LoadOverrides();
             NameDatabase.Rebuild();
             LiveApply.ReapplyAll();
-            _status = "Reloaded overrides from disk.";
+            _status = loaded ? "Reloaded overrides from disk." : "Could not read the overrides file - using built-in names (see the BepInEx log).";
         }
         if (GUILayout.Button("Reset ALL Defaults", _stBtn, None))
         {

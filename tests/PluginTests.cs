@@ -47,9 +47,13 @@ public class PluginTests
         GameForm.AddSyain(84, 2, "米東べん", "");
         // A slot with no row falls back to the name and keeps the game's short name.
         GameForm.AddSyain(99, 0, "Gilly Bates", "GB");
+        // Two rows share the short name 木下; each keeps its own.
+        GameForm.AddSyain(30, 0, "木下めぐこ", "木下");
+        GameForm.AddSyain(31, 0, "木下としお", "木下");
         Assert.Equal(("Bill Gates", "Gates"), (GameForm.SyainName[8], GameForm.SyainMiniName[8]));
         Assert.Equal(("Beethoven", "Beethoven"), (GameForm.SyainName[84], GameForm.SyainMiniName[84]));
         Assert.Equal(("Bill Gates", "GB"), (GameForm.SyainName[99], GameForm.SyainMiniName[99]));
+        Assert.Equal(("Brenda", "Sweeney"), (GameForm.SyainMiniName[30], GameForm.SyainMiniName[31]));
     }
 
     [Fact]

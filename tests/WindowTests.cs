@@ -129,6 +129,10 @@ public class WindowTests
         GameForm.AddMaker(3, "ソヌィ");
         Assert.Equal("Sony Corp", GameForm.MakerName_[3]);
         Assert.Contains("Reloaded overrides from disk.", Engine.Drawn);
+        // A file that no longer parses is not reported as reloaded.
+        File.WriteAllText(host.Json, "{ \"Makers\": { \"ソヌィ\": \"Sony Corp\", } }");
+        Click("Reload File");
+        Assert.Contains("Could not read the overrides file - using built-in names (see the BepInEx log).", Engine.Drawn);
     }
 
     [Fact]
