@@ -13,7 +13,7 @@ namespace GDSRealWorldOverhaul
 
         public static readonly Dictionary<int, string> ConsoleById = new Dictionary<int, string>();
         public static readonly Dictionary<int, string> MakerById = new Dictionary<int, string>();
-        public static readonly Dictionary<int, (string Small, string Mini)> StaffById =
+        public static readonly Dictionary<int, (string Full, string Mini)> StaffById =
             new Dictionary<int, (string, string)>();
 
         public static readonly Dictionary<string, string> LtExact =
@@ -46,7 +46,7 @@ namespace GDSRealWorldOverhaul
 
         public static bool TryConsole(int id, out string real) => ConsoleById.TryGetValue(id, out real);
         public static bool TryMaker(int id, out string real) => MakerById.TryGetValue(id, out real);
-        public static bool TryStaff(int id, out (string Small, string Mini) pair) => StaffById.TryGetValue(id, out pair);
+        public static bool TryStaff(int id, out (string Full, string Mini) pair) => StaffById.TryGetValue(id, out pair);
         public static bool TryLt(string key, out string real) => LtExact.TryGetValue(key, out real);
         public static bool TryAny(string parody, out string real) => AnyParodyToReal.TryGetValue(parody, out real);
 

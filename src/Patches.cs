@@ -59,9 +59,9 @@ internal static class Patch_AddSyain
         if (!Plugin.CfgMasterEnable.Value) return;
         // A staff hit overwrites TName, but TMiniName only when the database supplies a non-empty
         // short name, so the game's short form survives otherwise.
-        if (NameDatabase.TryStaff(TPoint, out (string first, string mini) real))
+        if (NameDatabase.TryStaff(TPoint, out (string full, string mini) real))
         {
-            TName = real.first;
+            TName = real.full;
             if (!string.IsNullOrEmpty(real.mini)) TMiniName = real.mini;
             if (Plugin.CfgLogReplacements.Value)
                 Plugin.Logger.LogInfo($"[AddSyain] #{TPoint} -> {TName}");
