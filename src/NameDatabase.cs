@@ -241,16 +241,16 @@ namespace GDSRealWorldOverhaul
                     var news = Plugin.CfgNewsMagazineName.Value;
                     if (!string.IsNullOrEmpty(review))
                     {
-                        MapString("雑誌レビュー", review, true, true);
-                        MapString("雑誌ﾚﾋﾞｭｰ", review, true, true);
+                        MapString(NameData.Key_ReviewHeaderA, review, true, true);
+                        MapString(NameData.Key_ReviewHeaderB, review, true, true);
                     }
                     if (!string.IsNullOrEmpty(news))
                     {
                         // The trailing-space and "Latest Issue" forms are exact-match only;
                         // sweeping them too would compete with the bare magazine name pair below.
-                        MapString("ピコゲーマガジン ", news + " ", true, false);
-                        MapString("ピコゲーマガジン最新号", news + " - Latest Issue", true, false);
-                        MapString("ピコゲーマガジン", news, true, true);
+                        MapString(NameData.Key_NewsMagazineTrail, news + " ", true, false);
+                        MapString(NameData.Key_NewsMagazineLatest, news + " - Latest Issue", true, false);
+                        MapString(NameData.Key_NewsMagazine, news, true, true);
                         // English magazine and news names go only to the sweep and the catch-all
                         // map, not the exact lookup table.
                         MapString("Game Guy Magazine", news, false, true);
@@ -258,7 +258,7 @@ namespace GDSRealWorldOverhaul
                     }
                     if (Plugin.CfgReplaceKairoNews.Value && !string.IsNullOrEmpty(Plugin.CfgKairoNewsName.Value))
                     {
-                        MapString("カイロニュース", Plugin.CfgKairoNewsName.Value, true, true);
+                        MapString(NameData.Key_KairoNews, Plugin.CfgKairoNewsName.Value, true, true);
                         MapString("Kairo News", Plugin.CfgKairoNewsName.Value, false, true);
                     }
                 }
