@@ -161,11 +161,11 @@ public class OverhaulGUI : MonoBehaviour
         switch (_tab)
         {
             case 0: DrawOverview(); break;
-            case 1: DrawRows("Consoles", NameData.Consoles, 1); break;
+            case 1: DrawRows(NameDatabase.CatConsoles, NameData.Consoles, 1); break;
             case 2: DrawCompanies(); break;
-            case 3: DrawRows("Staff", NameData.Staff, 3); break;
-            case 4: DrawRows("Outsourcing", NameData.Outsourcing, 4); break;
-            case 5: DrawRows("AwardTitles", NameData.AwardTitles, 5); break;
+            case 3: DrawRows(NameDatabase.CatStaff, NameData.Staff, 3); break;
+            case 4: DrawRows(NameDatabase.CatOutsourcing, NameData.Outsourcing, 4); break;
+            case 5: DrawRows(NameDatabase.CatAwardTitles, NameData.AwardTitles, 5); break;
             case 6: DrawOutlets(); break;
             case 7: DrawOptions(); break;
         }
@@ -309,13 +309,13 @@ public class OverhaulGUI : MonoBehaviour
     {
         _scroll[2] = GUILayout.BeginScrollView(_scroll[2], None);
         Header("Platform holders (license screen, hardware news)");
-        DrawRowsInner("Makers", NameData.Makers);
+        DrawRowsInner(NameDatabase.CatMakers, NameData.Makers);
         GUILayout.Space(8);
         Header("Award-show publishers (Global Game Awards rivals)");
-        DrawRowsInner("AwardCompanies", NameData.AwardCompanies);
+        DrawRowsInner(NameDatabase.CatAwardCompanies, NameData.AwardCompanies);
         GUILayout.Space(8);
         Header("Custom-console parts");
-        DrawRowsInner("ConsoleParts", NameData.CpuParts);
+        DrawRowsInner(NameDatabase.CatConsoleParts, NameData.CpuParts);
         GUILayout.EndScrollView();
     }
 

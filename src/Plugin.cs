@@ -9,7 +9,7 @@ using UnityEngine;
 
 namespace GDSRealWorldOverhaul
 {
-    [BepInPlugin(Guid, "GDS Real World Overhaul", "1.0.1")]
+    [BepInPlugin(Guid, Name, Version)]
     public class Plugin : BasePlugin
     {
         public const string Guid = "jalvarix.gds.realworldoverhaul";
