@@ -1,5 +1,3 @@
-using BepInEx.Configuration;
-
 namespace GDSRealWorldOverhaul
 {
     /// <summary>
