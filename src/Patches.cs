@@ -75,7 +75,7 @@ internal static class Patch_AddSyain
     }
 }
 
-// Outsourcing contractors + award-show games/publishers
+// Award-show games/publishers
 [HarmonyPatch(typeof(GameForm), nameof(GameForm.AddTaisyoCorp))]
 internal static class Patch_AddTaisyoCorp
 {

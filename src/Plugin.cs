@@ -81,8 +81,8 @@ namespace GDSRealWorldOverhaul
             ClassInjector.RegisterTypeInIl2Cpp<OverhaulGUI>();
             AddComponent<OverhaulGUI>();
 
-            // The handler is attached after all binding and the first save. Defaults written
-            // during Load therefore never trigger a rebuild or a reapply.
+            // The handler is attached after all binding, just before the first save. Defaults
+            // written during Load therefore never trigger a rebuild or a reapply.
             Config.SettingChanged += OnSettingChanged;
             // This single write creates or updates the config file, including entries newly added
             // to an existing file.
