@@ -344,7 +344,6 @@ namespace GDSRealWorldOverhaul
             try
             {
                 var opts = new JsonWriterOptions { Indented = true };
-                var jso = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
                 using var ms = new System.IO.MemoryStream();
                 using (var writer = new Utf8JsonWriter(ms, opts))
                 {
@@ -355,7 +354,7 @@ namespace GDSRealWorldOverhaul
                         writer.WritePropertyName(cat.Key);
                         writer.WriteStartObject();
                         foreach (var kv in cat.Value)
-                            writer.WriteString(JsonEncodedText.Encode(kv.Key, jso.Encoder), kv.Value);
+                            writer.WriteString(JsonEncodedText.Encode(kv.Key, JavaScriptEncoder.UnsafeRelaxedJsonEscaping), kv.Value);
                         writer.WriteEndObject();
                     }
                     writer.WriteEndObject();
